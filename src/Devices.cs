@@ -1,0 +1,218 @@
+using System;
+
+namespace MineCraft_Update
+{
+    public class Devices
+    {
+        public int Count=0;
+        private string _name = string.Empty;
+        private string _ip= string.Empty;
+        private string _remove = string.Empty;
+        public int RealCount = -1;
+        private Array arr;
+        public string[] device=new string[50];
+
+        private char[] charSpace = { ',' };
+
+        public Devices(string Name, string Ip)
+        {
+            _name = Name;
+            _ip = Ip;
+            device[Count] = Name + ',' + Ip;
+            Count++;
+            RealCount++;          
+        }
+
+        public void Add(string Name,string IP)
+        {
+            device[Count] = Name + ',' + IP;
+            Count++;
+            RealCount++;
+        }
+
+
+        public int count
+        {
+            get
+            {
+                return Count;
+            }            
+        }
+
+        
+        public string Name
+        {
+            get 
+            {
+                return _name;
+            }          
+        }
+
+        
+        public string IP
+        {
+            get
+            {
+                return _ip;
+            }
+        }
+
+        
+        public string Removed
+        {
+            get
+            {
+                return _remove;
+            }
+        }
+
+        public string GetName(int Number)
+        {
+            string Name;
+            arr = device[Number].Split(charSpace);
+            Name = arr.GetValue(0).ToString();
+            return Name;
+        }
+
+        public string Get_ip(string Name)
+        {
+            for (int i = 0; i <= RealCount; i++)
+            {
+                arr = device[i].Split(charSpace);
+                string DeviceName = arr.GetValue(0).ToString();
+                if (DeviceName == Name)
+                {
+                    string IP = arr.GetValue(1).ToString();
+                    return IP;
+                }
+            }
+            return "false";
+        }
+
+        public void Set_Alias(string Name,string Alias)
+        {
+            for (int i = 0; i <= RealCount; i++)
+            {
+                arr = device[i].Split(charSpace);
+                string DeviceName = arr.GetValue(0).ToString();
+                string IP = arr.GetValue(1).ToString();
+                if (DeviceName == Name)
+                {
+                    device[i] = DeviceName + "," + IP + "," + Alias;               
+                }
+            }
+        }
+
+        public bool Set_ip(string Name,string Ip)
+        {
+            for (int i = 0; i <= RealCount; i++)
+            {
+                arr = device[i].Split(charSpace);
+                string DeviceName = arr.GetValue(0).ToString();
+                if(DeviceName==Name)
+                {
+                    device[i] = DeviceName + ',' + Ip;
+                    return true;
+                }                
+            }
+            return false;
+        }
+
+        public void Remove(int Number)
+        {
+            string[] temp = device;
+            int a = 0;
+            Count--;
+            device = new string[50];
+
+             for (int i = 0; i <= RealCount; i++)
+            {
+                if (i != Number)
+                {
+                    device[a] = temp[i];
+                    a++;
+                }
+            }
+            RealCount--;
+        }
+
+        public void RemoveName(string Name)
+        {
+            string[] temp = device;
+            int a = 0;
+            Count--;
+            device = new string[50];
+
+            for (int i = 0; i <= RealCount; i++)
+            {
+                Array ar = temp[i].Split(',');
+                string DeviceName = ar.GetValue(0).ToString();
+                if (DeviceName != Name)
+                {
+                    device[a] = temp[i];
+                    a++;
+                }
+                else
+                    _remove = DeviceName;
+            }
+            RealCount--;
+        }
+
+        public string post()
+        {
+            string datos = string.Empty;
+
+            for (int i = 0; i <= RealCount; i++)
+            {
+                arr = device[i].Split(charSpace);
+                string DeviceName = arr.GetValue(0).ToString();
+                string IP = arr.GetValue(1).ToString();
+                if (DeviceName != null)
+                    datos += DeviceName + ": " + IP + "\r\n";
+            }
+            return datos;
+        }
+
+        public string postNames()
+        {
+            string datos = string.Empty;
+            for (int i = 0; i <= RealCount; i++)
+            {
+                arr = device[i].Split(charSpace);
+                if(arr.Length==3)
+                {
+                    string DeviceName = arr.GetValue(0).ToString();   
+                    if (DeviceName != null)
+                        datos += DeviceName + '*';
+                }
+            }
+            return datos;
+        }
+
+        public string postIps()
+        {
+            string datos = string.Empty;
+            for (int i = 0; i <= RealCount; i++)
+            {
+                arr = device[i].Split(charSpace);
+                string IP = arr.GetValue(1).ToString();
+                if (IP != null)
+                    datos += IP + '*';
+            }
+            return datos;
+        }
+
+        public string postLast()
+        {
+            string datos = string.Empty;
+
+            arr = device[RealCount].Split(charSpace);                
+            string DeviceName = arr.GetValue(0).ToString();
+            string IP = arr.GetValue(1).ToString();
+            
+                datos = datos+DeviceName + '*' + IP;
+            
+            return datos;
+        }
+    }
+}
