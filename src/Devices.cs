@@ -111,7 +111,7 @@ namespace MineCraft_Update
                 string DeviceName = arr.GetValue(0).ToString();
                 if(DeviceName==Name)
                 {
-                    device[i] = DeviceName + ',' + Ip;
+                    device[i] = DeviceName + ',' + Ip + (arr.Length == 3 ? "," + arr.GetValue(2) : string.Empty);
                     return true;
                 }                
             }
@@ -122,7 +122,6 @@ namespace MineCraft_Update
         {
             string[] temp = device;
             int a = 0;
-            Count--;
             device = new string[50];
 
              for (int i = 0; i <= RealCount; i++)
@@ -133,14 +132,14 @@ namespace MineCraft_Update
                     a++;
                 }
             }
-            RealCount--;
+            Count = a;
+            RealCount = a - 1;
         }
 
         public void RemoveName(string Name)
         {
             string[] temp = device;
             int a = 0;
-            Count--;
             device = new string[50];
 
             for (int i = 0; i <= RealCount; i++)
@@ -155,7 +154,8 @@ namespace MineCraft_Update
                 else
                     _remove = DeviceName;
             }
-            RealCount--;
+            Count = a;
+            RealCount = a - 1;
         }
 
         public string post()

@@ -40,6 +40,10 @@ namespace MineCraft_Update
             Assert.True(devices.Set_ip("porch", "127.0.0.42"));
             Assert.Equal("127.0.0.42", devices.Get_ip("porch"));
             Assert.False(devices.Set_ip("attic", "127.0.0.43"));
+
+            devices.Set_Alias("porch", "front");
+            devices.Set_ip("porch", "127.0.0.52");
+            Assert.Equal("porch*", devices.postNames());
         }
 
         [Fact]
@@ -68,6 +72,11 @@ namespace MineCraft_Update
             Assert.Equal(1, devices.count);
             Assert.Equal("garage", devices.GetName(0));
             Assert.Equal("false", devices.Get_ip("porch"));
+
+            devices.RemoveName("attic");
+            devices.Remove(-1);
+            Assert.Equal(1, devices.count);
+            Assert.Equal("127.0.0.33", devices.Get_ip("garage"));
         }
 
         [Fact]
