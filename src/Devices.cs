@@ -12,7 +12,7 @@ namespace MineCraft_Update
         private Array arr;
         public string[] device=new string[50];
 
-        private char[] charSpace = { ',' };
+        private char[] charComma = { ',' };
 
         public Devices(string Name, string Ip)
         {
@@ -69,7 +69,7 @@ namespace MineCraft_Update
         public string GetName(int Number)
         {
             string Name;
-            arr = device[Number].Split(charSpace);
+            arr = device[Number].Split(charComma);
             Name = arr.GetValue(0).ToString();
             return Name;
         }
@@ -78,7 +78,7 @@ namespace MineCraft_Update
         {
             for (int i = 0; i <= RealCount; i++)
             {
-                arr = device[i].Split(charSpace);
+                arr = device[i].Split(charComma);
                 string DeviceName = arr.GetValue(0).ToString();
                 if (DeviceName == Name)
                 {
@@ -93,7 +93,7 @@ namespace MineCraft_Update
         {
             for (int i = 0; i <= RealCount; i++)
             {
-                arr = device[i].Split(charSpace);
+                arr = device[i].Split(charComma);
                 string DeviceName = arr.GetValue(0).ToString();
                 string IP = arr.GetValue(1).ToString();
                 if (DeviceName == Name)
@@ -107,7 +107,7 @@ namespace MineCraft_Update
         {
             for (int i = 0; i <= RealCount; i++)
             {
-                arr = device[i].Split(charSpace);
+                arr = device[i].Split(charComma);
                 string DeviceName = arr.GetValue(0).ToString();
                 if(DeviceName==Name)
                 {
@@ -164,7 +164,7 @@ namespace MineCraft_Update
 
             for (int i = 0; i <= RealCount; i++)
             {
-                arr = device[i].Split(charSpace);
+                arr = device[i].Split(charComma);
                 string DeviceName = arr.GetValue(0).ToString();
                 string IP = arr.GetValue(1).ToString();
                 if (DeviceName != null)
@@ -178,7 +178,7 @@ namespace MineCraft_Update
             string datos = string.Empty;
             for (int i = 0; i <= RealCount; i++)
             {
-                arr = device[i].Split(charSpace);
+                arr = device[i].Split(charComma);
                 if(arr.Length==3)
                 {
                     string DeviceName = arr.GetValue(0).ToString();   
@@ -194,7 +194,7 @@ namespace MineCraft_Update
             string datos = string.Empty;
             for (int i = 0; i <= RealCount; i++)
             {
-                arr = device[i].Split(charSpace);
+                arr = device[i].Split(charComma);
                 string IP = arr.GetValue(1).ToString();
                 if (IP != null)
                     datos += IP + '*';
@@ -206,7 +206,7 @@ namespace MineCraft_Update
         {
             string datos = string.Empty;
 
-            arr = device[RealCount].Split(charSpace);                
+            arr = device[RealCount].Split(charComma);                
             string DeviceName = arr.GetValue(0).ToString();
             string IP = arr.GetValue(1).ToString();
             
