@@ -68,10 +68,8 @@ namespace MineCraft_Update
 
         public string GetName(int Number)
         {
-            string Name;
             arr = device[Number].Split(charComma);
-            Name = arr.GetValue(0).ToString();
-            return Name;
+            return arr.GetValue(0).ToString();
         }
 
         public string Get_ip(string Name)
@@ -204,15 +202,10 @@ namespace MineCraft_Update
 
         public string postLast()
         {
-            string datos = string.Empty;
-
             arr = device[RealCount].Split(charComma);                
             string DeviceName = arr.GetValue(0).ToString();
             string IP = arr.GetValue(1).ToString();
-            
-                datos = datos+DeviceName + '*' + IP;
-            
-            return datos;
+            return DeviceName + '*' + IP;
         }
     }
 }
